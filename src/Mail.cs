@@ -267,7 +267,7 @@ namespace jalbeRix
             Application.DoEvents();
             // The credit query sends the account fields as query parameters, together with an
             // empty POST body.
-            string url = @"https://www.mymobileapi.com/api5/http5.aspx?Type=credits&username=" + myUN + "&password=" + myPWD;
+            string url = Properties.Settings.Default.SMSCreditsURL + "?Type=credits&username=" + myUN + "&password=" + myPWD;
             // execute the request
             String responseContent = null;
             HttpWebRequest request = null;

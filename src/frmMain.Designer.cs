@@ -218,7 +218,7 @@ namespace jalbeRix
 			this.Text = "GALVOLIO Computer Utilities Enhancement";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
-			this.Enter += new System.EventHandler(this.frmMain_Enter);
+			this.Shown += new System.EventHandler(this.frmMain_Enter);
 			this.ResumeLayout(false);
 
 		}

@@ -12,5 +12,21 @@ namespace jalbeRix.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.mymobileapi.com/api5/http5.aspx")]
+        public string SMSCreditsURL {
+            get {
+                return ((string)(this["SMSCreditsURL"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.galvolio.example/")]
+        public string UpdateURL {
+            get {
+                return ((string)(this["UpdateURL"]));
+            }
+        }
     }
 }
