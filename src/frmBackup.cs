@@ -12,6 +12,7 @@ namespace jalbeRix
     public partial class frmBackup : Form
     {
         bool fileMode = true;
+        static readonly string sep = Path.DirectorySeparatorChar.ToString();
 
         public frmBackup()
         {
@@ -225,15 +226,16 @@ namespace jalbeRix
         }
 
         /// <summary>
-        /// Returns the last path segment, ignoring one trailing backslash: "c:\temp\logs\" gives
-        /// "logs"; a path with no backslash gives an empty string.
+        /// Returns the last path segment, ignoring one trailing separator: "c:\temp\logs\" gives
+        /// "logs" on Windows, "/tmp/logs/" gives "logs" elsewhere; a path with no separator gives an
+        /// empty string.
         /// </summary>
         string getLastDir(string lDir)
         {
             string rDir = lDir;
-            if (Gen.Right(rDir, 1) == @"\")
+            if (Gen.Right(rDir, 1) == sep)
                 rDir = rDir.Substring(0, rDir.Length - 1);
-            int p = rDir.LastIndexOf(@"\");
+            int p = rDir.LastIndexOf(sep);
             if (p != -1)
                 rDir = rDir.Substring(p + 1);
             else
@@ -252,27 +254,27 @@ namespace jalbeRix
             string oldDir2 = oldDir;
             if (subDir == "...")
             {
-                // Strip a trailing backslash so LastIndexOf finds the parent separator, e.g.
+                // Strip a trailing separator so LastIndexOf finds the parent separator, e.g.
                 // "c:\temp\" becomes "c:\temp", then "c:".
-                if (Gen.Right(oldDir, 1) == @"\")
+                if (Gen.Right(oldDir, 1) == sep)
                     oldDir = oldDir.Substring(0, oldDir.Length - 1);
-                int p = oldDir.LastIndexOf(@"\");
+                int p = oldDir.LastIndexOf(sep);
                 if (p == -1)
                     oldDir = @"c:\";
                 else
                     oldDir = oldDir.Substring(0, p);
-                // The folder path is kept ending in a backslash, so "c:" becomes "c:\" and can be
+                // The folder path is kept ending in a separator, so "c:" becomes "c:\" and can be
                 // listed as a drive root.
-                if (Gen.Right(oldDir, 1) != @"\")
-                    oldDir += @"\";
+                if (Gen.Right(oldDir, 1) != sep)
+                    oldDir += sep;
                 lblCurrentFolder.Text = oldDir;
             }
             else
             {
-                if (Gen.Right(oldDir, 1) == @"\")
+                if (Gen.Right(oldDir, 1) == sep)
                     lblCurrentFolder.Text = lblCurrentFolder.Text + subDir;
                 else
-                    lblCurrentFolder.Text = lblCurrentFolder.Text + @"\" + subDir;
+                    lblCurrentFolder.Text = lblCurrentFolder.Text + sep + subDir;
             }
 
             // When the new folder cannot be read, the label reverts to the folder shown before the

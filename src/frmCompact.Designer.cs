@@ -165,10 +165,10 @@ namespace jalbeRix
 				if (!chkPassword.Checked)
 					txtPassword.Text = "";
 
-				var sourceFile = txtDB.Text.ToUpper();
+				var sourceFile = txtDB.Text;
 
 				var sExt = ".MDB";
-				if (myRight(sourceFile, 5) == "ACCDB")
+				if (myRight(sourceFile.ToUpper(), 5) == "ACCDB")
 					sExt = ".ACCDB";
 
 				var tempCompacted = tempFolder + "COMPACTED" + sExt;
@@ -191,7 +191,7 @@ namespace jalbeRix
 				}
 
 				var isGood = false;
-				if (myRight(sourceFile, 3) == "MDB")
+				if (myRight(sourceFile.ToUpper(), 3) == "MDB")
 					isGood = compact2003(TempDB, tempCompacted, txtPassword.Text);
 				else
 					isGood = compact2007(TempDB, tempCompacted, txtPassword.Text);
