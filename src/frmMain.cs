@@ -65,12 +65,12 @@ namespace jalbeRix
 
 		private string Initializing()
 		{
-			nPassword = "<admin-password>";
+			nPassword = Properties.Settings.Default.AdminPassword;
 			
 			if (testON) MessageBox.Show("Beginning of Init Utilities");
 
 			//OBTAIN THE MAIN FOLDER DATA
-			nPassword = "<admin-password>";
+			nPassword = Properties.Settings.Default.AdminPassword;
 			string lMsg = "Cannot create: " + galvolioFolder;
 			if (!ncSystem.Gen.checkifFOLDERExists(galvolioFolder, true)) return lMsg;
 			lMsg = "Cannot create: " + tempFolder;
@@ -86,21 +86,21 @@ namespace jalbeRix
 			{
 				MessageBox.Show("Your Computer Short date format is incorrect" + NewLine + "Should be: 'dd/MM/yyyy' or 'yyyy/MM/dd'", "DATE FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Application.Exit();
-				this.Close();
+				return "Incorrect regional settings";
 			}
 			string jDecimalSep = CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
 			if (jDecimalSep != ".")
 			{
 				MessageBox.Show("Your Computer Currency Decimal separator is incorrect. Set to a point (.) please", "CURRENTCY FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Application.Exit();
-				this.Close();
+				return "Incorrect regional settings";
 			}
 			jDecimalSep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 			if (jDecimalSep != ".")
 			{
 				MessageBox.Show("Your Computer Number Decimal separator is incorrect. Set to a point (.) please", "CURRENTCY FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Application.Exit();
-				this.Close();
+				return "Incorrect regional settings";
 			}
 
 			fLogo = "c:\\" + AppName + "\\Logo.jpg";
@@ -138,7 +138,7 @@ namespace jalbeRix
 			if (jLocal.Length < 150) Array.Resize(ref jLocal, 150);
 			for (int i = 0; i <= jLocal.Length - 1; i++)
 			{
-				if (jLocal[i] == "") jLocal[i] = "0";
+				if (string.IsNullOrEmpty(jLocal[i])) jLocal[i] = "0";
 			}
 
 			//OBTAIN THE DATABASES
@@ -202,9 +202,9 @@ namespace jalbeRix
 			jPWD = new string[5];
 
 			jData = new string[16];
-			jPWD[1] = "<level1-password>";
-			jPWD[2] = "<level2-password>";
-			jPWD[3] = "<level3-password>";
+			jPWD[1] = Properties.Settings.Default.Level1Password;
+			jPWD[2] = Properties.Settings.Default.Level2Password;
+			jPWD[3] = Properties.Settings.Default.Level3Password;
 
 
 			if (j_dr != null) j_dr.Close();
@@ -341,7 +341,7 @@ namespace jalbeRix
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            File.WriteAllLines(jDAT, jLocal);
+            if (ncSystem.Gen.FileExists(jDAT)) File.WriteAllLines(jDAT, jLocal);
         }
 
         private void lblGalvolio_Click(object sender, EventArgs e)
@@ -397,28 +397,28 @@ namespace jalbeRix
 
         public static string jInput(string lPrompt, string lCaption, string lDefault)
         {
-            InputBox frm = new InputBox(lPrompt, lCaption, lDefault);
-            if (frm.ShowDialog() == DialogResult.OK)
-            {
-                return frm.InputText;
-            }
-            else
-            {
-                return "";
-            }
+            using (InputBox frm = new InputBox(lPrompt, lCaption, lDefault))
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    return frm.InputText;
+                }
+                else
+                {
+                    return "";
+                }
         }
 
         public static string jPassword(string lPrompt, string lCaption)
         {
-            Password frm = new Password(lPrompt, lCaption);
-            if (frm.ShowDialog() == DialogResult.OK)
-            {
-                return frm.InputPassword;
-            }
-            else
-            {
-                return "";
-            }
+            using (Password frm = new Password(lPrompt, lCaption))
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    return frm.InputPassword;
+                }
+                else
+                {
+                    return "";
+                }
         }
 
     }

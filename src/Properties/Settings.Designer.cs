@@ -28,5 +28,33 @@ namespace jalbeRix.Properties {
                 return ((string)(this["UpdateURL"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string AdminPassword {
+            get {
+                return ((string)(this["AdminPassword"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string Level1Password {
+            get {
+                return ((string)(this["Level1Password"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string Level2Password {
+            get {
+                return ((string)(this["Level2Password"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string Level3Password {
+            get {
+                return ((string)(this["Level3Password"]));
+            }
+        }
     }
 }

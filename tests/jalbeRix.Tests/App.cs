@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -27,6 +28,11 @@ namespace jalbeRix.Tests
             // program's fixed folders.
             File.Copy(Path.Combine(Bin, "clean.accdb"), Path.Combine(Bin, "jalbeRix.accdb"), true);
             Environment.CurrentDirectory = TempFolder();
+            // Mono reads the settings from the entry assembly's config, the test host's here: take
+            // the program's own, the log-in passwords among them.
+            var config = ConfigurationManager.OpenExeConfiguration(Path.Combine(Bin, "jalbeRix.exe"));
+            foreach (SettingElement setting in ((ClientSettingsSection)config.GetSection("applicationSettings/jalbeRix.Properties.Settings")).Settings)
+                Properties.Settings.Default[setting.Name] = setting.Value.ValueXml.InnerText;
         }
 
         public static string TempFolder()

@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
@@ -30,6 +33,47 @@ namespace jalbeRix.Tests
             Assert.Equal(new[] { "Contact your system administrator: Security check falied" }, messages);
             Assert.Equal(0, frmMain.secLevel);
             Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
+        public void Start_WithAnotherDateFormat_SaysSo_AndEnds()
+        {
+            var messages = new List<string>();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            frmMain main;
+            try
+            {
+                main = App.Start(App.Level1, messages);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.StartsWith("DATE FORMAT ERROR: ", messages[0]);
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
+        public void LogInAndAdminPasswords_AreTheProgramsSettings()
+        {
+            string level2 = Properties.Settings.Default.Level2Password, admin = Properties.Settings.Default.AdminPassword;
+            Properties.Settings.Default["Level2Password"] = "second level";
+            Properties.Settings.Default["AdminPassword"] = "second admin";
+            try
+            {
+                using (frmMain main = App.Start("second level"))
+                {
+                    Assert.Equal(2, frmMain.secLevel);
+                    App.Dialogs(() => App.Click(main, "lblGalvolio_Click"), App.Type("second admin"));
+                    Assert.Single(main.MdiChildren.OfType<frmGALVOLIO>());
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default["Level2Password"] = level2;
+                Properties.Settings.Default["AdminPassword"] = admin;
+            }
         }
 
         [Fact]
