@@ -152,7 +152,8 @@ namespace jalbeRix
                 server.Port = ePort;
                 server.SslMode = MailBee.Security.SslStartupMode.UseStartTls;
 
-                // attachment 
+                // attachment (the mailer is kept between sends, so an earlier send's files are dropped)
+                mailer.Message.Attachments.Clear();
                 if (eAttachment != "")
                 {
                     string strFiles = eAttachment;
@@ -191,7 +192,7 @@ namespace jalbeRix
                 return false;
             }
 
-            return true;
+            return false;
         }
         // **************************************************************************
         // **************************************************************************
@@ -257,6 +258,8 @@ namespace jalbeRix
                 MessageBox.Show(ex.Message, "Mail Error");
                 sucess = false;
             }
+            m.Dispose();
+            client.Dispose();
             return sucess;
         }
         // **************************************************************************

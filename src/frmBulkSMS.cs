@@ -69,9 +69,9 @@ namespace jalbeRix
             this.PBSMS.Visible = true;
             this.lblStatus.Text = "... checking SMS credits ...";
             int creditCount = cysaRen.Gen.StrInt(this.lblCredits.Text);
-            // This is the number of SMS parts for the message at 144 characters per part, compared
-            // against the credits shown when the form opened.
-            int smsCount = cysaRen.Gen.getSMScount(txtMessage.Text,144);  // temp max length = 144
+            // This is the number of SMS parts for the message at 144 characters per part, one message
+            // for each recipient, compared against the credits shown.
+            int smsCount = cysaRen.Gen.getSMScount(txtMessage.Text,144) * this.lCell.Items.Count;  // temp max length = 144
             if (smsCount > creditCount)
             {
                 MessageBox.Show("Not enough SMS credits to send SMS. Please load credits first","NO CREDITS");
@@ -112,6 +112,7 @@ namespace jalbeRix
                 if (sentSMS)    // update UI if mail sent
                 {
                     this.PBSMS.Value = this.PBSMS.Maximum;
+                    this.lblCredits.Text = cysaRen.Gen.checkSMScredits(frmMain.jData[2],frmMain.jData[3]);
                     this.lblStatus.Text = "... SMS message sent successfully ...";
                     MessageBox.Show("SMS message sent successfully","COMPLETED");
                     this.lblStatus.Visible = false;

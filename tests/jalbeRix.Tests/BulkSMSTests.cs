@@ -71,10 +71,14 @@ namespace jalbeRix.Tests
                 var messages = App.Dialogs(() =>
                 {
                     Add(form, "0821234567", "082123456", "0831234567", "0841234567");
+                    App.Find<TextBox>(form, "txtMessage").Text = new string('x', 145);
+                    App.Press(form, "btnSendMessage");
                     App.Find<TextBox>(form, "txtMessage").Text = "Hello\r\nthere";
                     App.Press(form, "btnSendMessage");
                 });
-                Assert.Equal(new[] { "ERROR: Invalid cell number", "COMPLETED: SMS message sent successfully" }, messages);
+                Assert.Equal(new[] { "ERROR: Invalid cell number", "NO CREDITS: Not enough SMS credits to send SMS. Please load credits first",
+                    "COMPLETED: SMS message sent successfully" }, messages);
+                Assert.Equal("2", App.Find<Label>(form, "lblCredits").Text);
             }
             Assert.Equal(new[] { "0821234567\tHello|there", "0831234567\tHello|there", "0841234567\tHello|there" }, File.ReadAllLines(gateway.Outbox));
             Assert.Equal("2", Gen.checkSMScredits("smsuser", "smspass"));
@@ -92,6 +96,25 @@ namespace jalbeRix.Tests
                 Assert.Equal(new[] { "NO CREDITS: Not enough SMS credits to send SMS. Please load credits first" },
                     App.Dialogs(() => App.Press(form, "btnSendMessage")));
             }
+        }
+
+        [Fact]
+        public void SendMail_CarriesOnlyTheFilesOfThatSend()
+        {
+            string file = Path.Combine(App.TempFolder(), "big.txt");
+            File.WriteAllText(file, new string('x', 20000));
+            var bar = new ProgressBar();
+            using (gateway.Start(true))
+            {
+                Assert.Empty(App.Dialogs(() =>
+                {
+                    Assert.True(Mail.sendMB_Email("sms@gateway.test", "[un=smsuser][pw=smspass]", "with a file", file, false, bar, new Label()));
+                    Assert.True(bar.Maximum > 20000);
+                    Assert.True(Mail.sendMB_Email("sms@gateway.test", "[un=smsuser][pw=smspass]", "without", "", false, bar, new Label()));
+                }));
+            }
+            // The bar's maximum is the size of the last message sent.
+            Assert.True(bar.Maximum < 20000);
         }
 
         [Fact]
