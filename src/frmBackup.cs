@@ -49,8 +49,9 @@ namespace jalbeRix
 
         private void btnListFiles_Click(object sender, EventArgs e)
         {
-            listFolders();
-            listFiles();
+            if (this.lblCurrentFolder.Text == "") this.lblCurrentFolder.Text = this.txtFolder.Text;
+            if (listFolders())
+                listFiles();
         }
 
         private void listFiles()

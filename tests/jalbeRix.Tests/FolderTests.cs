@@ -20,7 +20,7 @@ namespace jalbeRix.Tests
         }
 
         [Fact]
-        public void ReadFolders_ListsSizedFoldersAndFiles_AndWalksDownAndBackUp()
+        public void ReadFilesAndFolders_ListSizedFoldersAndFiles_AndWalkDownAndBackUp()
         {
             string root = App.TempFolder();
             Directory.CreateDirectory(Path.Combine(root, "alpha", "deep"));
@@ -34,6 +34,8 @@ namespace jalbeRix.Tests
                 ListView list = App.Find<ListView>(form, "lFiles");
                 Label current = App.Find<Label>(form, "lblCurrentFolder");
                 App.Find<TextBox>(form, "txtFolder").Text = root;
+                Assert.Empty(App.Dialogs(() => { App.Press(form, "btnListFiles"); App.Press(form, "btnListFiles"); }));
+                Assert.Equal(new[] { "...|", "alpha|1,234", "beta|0", "top.txt|5" }, Rows(list));
                 App.Press(form, "btnReadFolders");
                 Assert.Equal(new[] { "...|", "alpha|1,234", "beta|0", "top.txt|5" }, Rows(list));
                 Assert.Equal(root, list.Items[3].SubItems[1].Text);
