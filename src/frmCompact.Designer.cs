@@ -102,7 +102,7 @@ namespace jalbeRix
 				}
 				else
 				{
-					((Microsoft.Office.Interop.Access.Dao._DBEngine)DBE).CompactDatabase(sourceFile, targetFile, null, null, ";pwd=" + password);
+					((Microsoft.Office.Interop.Access.Dao._DBEngine)DBE).CompactDatabase(sourceFile, targetFile, ";pwd=" + password, null, ";pwd=" + password);
 				}
 			}
 			catch (global::System.Exception f)
@@ -126,8 +126,8 @@ namespace jalbeRix
 			}
 			else
 			{
-				sourceStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sourceFile + ";PWD=" + password;
-				targetStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + targetFile + ";PWD=" + password;
+				sourceStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sourceFile + ";Jet OLEDB:Database Password=" + password;
+				targetStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + targetFile + ";Jet OLEDB:Database Password=" + password;
 			}
 
 			try
@@ -183,7 +183,15 @@ namespace jalbeRix
 				if (global::System.IO.File.Exists(TempDB))
 					global::System.IO.File.Delete(TempDB);
 
-				global::System.IO.File.Copy(sourceFile, TempDB);
+				try
+				{
+					global::System.IO.File.Copy(sourceFile, TempDB);
+				}
+				catch (global::System.Exception f)
+				{
+					global::System.Windows.Forms.MessageBox.Show(f.Message, "Copy Error");
+					return;
+				}
 				if (!global::System.IO.File.Exists(TempDB))
 				{
 					global::System.Windows.Forms.MessageBox.Show("Cannot copy selected database to temp folder?", "Copy Error");

@@ -7,7 +7,7 @@ namespace Microsoft.Office.Interop.Access.Dao
 {
     public interface _DBEngine
     {
-        // SrcLocale carries the ";pwd=" password in DAO; the stand-in ignores it.
+        // SrcLocale and DstLocale carry the ";pwd=" password in DAO; the stand-in ignores them.
         void CompactDatabase(string SrcName, string DstName, object DstLocale, object Options, object SrcLocale);
     }
 

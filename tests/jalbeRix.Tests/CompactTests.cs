@@ -44,13 +44,16 @@ namespace jalbeRix.Tests
         }
 
         [Fact]
-        public void CompactNow_RefusesAMissingPasswordOrAFileThatIsNoDatabase_AndTouchesNothing()
+        public void CompactNow_RefusesNoFileAMissingPasswordOrAFileThatIsNoDatabase_AndTouchesNothing()
         {
             string file = Path.Combine(App.TempFolder(), "notes.accdb");
             File.WriteAllText(file, "not a database, just some text that is long enough to be a header");
             using (frmMain main = App.Start(App.Level1))
             {
-                frmCompact form = Open(main, file);
+                frmCompact form = Open(main, "");
+                Assert.StartsWith("Copy Error: ", Assert.Single(App.Dialogs(() => App.Press(form, "Compact_Database"))));
+
+                App.Find<TextBox>(form, "txtDB").Text = file;
                 App.Find<CheckBox>(form, "chkPassword").Checked = true;
                 Assert.Equal(new[] { "Inbvalid Password: You selected Password, but have not entered the password?" },
                     App.Dialogs(() => App.Press(form, "Compact_Database")));
