@@ -19,7 +19,7 @@ namespace jalbeRix
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
 			this.lblCompact = new System.Windows.Forms.Label();
 			this.lblBulkSMS = new System.Windows.Forms.Label();
-			this.lblPeriod = new System.Windows.Forms.Label();
+			this.lblTel = new System.Windows.Forms.Label();
 			this.lblExit = new System.Windows.Forms.Label();
 			this.lblConfig = new System.Windows.Forms.Label();
 			this.lblBG = new System.Windows.Forms.Label();
@@ -58,18 +58,18 @@ namespace jalbeRix
 			this.lblBulkSMS.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.lblBulkSMS.Click += new System.EventHandler(this.lblBulkSMS_Click);
 			// 
-			// lblPeriod
+			// lblTel
 			// 
-			this.lblPeriod.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
-			this.lblPeriod.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblPeriod.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-			this.lblPeriod.Location = new System.Drawing.Point(296, 235);
-			this.lblPeriod.Name = "lblPeriod";
-			this.lblPeriod.Size = new System.Drawing.Size(218, 111);
-			this.lblPeriod.TabIndex = 3;
-			this.lblPeriod.Text = "Manage your home\r\n\r\nTelephone Contacts";
-			this.lblPeriod.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.lblPeriod.Click += new System.EventHandler(this.lblPeriod_Click);
+			this.lblTel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+			this.lblTel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblTel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+			this.lblTel.Location = new System.Drawing.Point(296, 235);
+			this.lblTel.Name = "lblTel";
+			this.lblTel.Size = new System.Drawing.Size(218, 111);
+			this.lblTel.TabIndex = 3;
+			this.lblTel.Text = "Manage your home\r\n\r\nTelephone Contacts";
+			this.lblTel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblTel.Click += new System.EventHandler(this.lblTel_Click);
 			// 
 			// lblExit
 			// 
@@ -207,7 +207,7 @@ namespace jalbeRix
 			this.Controls.Add(this.lblConfig);
 			this.Controls.Add(this.lblGalvolio);
 			this.Controls.Add(this.lblExit);
-			this.Controls.Add(this.lblPeriod);
+			this.Controls.Add(this.lblTel);
 			this.Controls.Add(this.lblBulkSMS);
 			this.Controls.Add(this.lblCompact);
 			this.Controls.Add(this.lblUpdate);
@@ -218,14 +218,14 @@ namespace jalbeRix
 			this.Text = "GALVOLIO Computer Utilities Enhancement";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
-			this.Shown += new System.EventHandler(this.frmMain_Enter);
+			this.Shown += new System.EventHandler(this.frmMain_Shown);
 			this.ResumeLayout(false);
 
 		}
 
 		private System.Windows.Forms.Label lblCompact;
 		private System.Windows.Forms.Label lblBulkSMS;
-		private System.Windows.Forms.Label lblPeriod;
+		private System.Windows.Forms.Label lblTel;
 		private System.Windows.Forms.Label lblExit;
 		private System.Windows.Forms.Label lblBG;
 		public System.Windows.Forms.Label lblConfig;

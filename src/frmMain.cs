@@ -243,7 +243,7 @@ namespace jalbeRix
 			mainFront = false;
 		}
 
-		private void lblPeriod_Click(object sender, EventArgs e)
+		private void lblTel_Click(object sender, EventArgs e)
 		{
 			myCounter = 0;
 			frmTel x = new frmTel();
@@ -270,7 +270,7 @@ namespace jalbeRix
 				lblBulkSMS.Visible = true;
 				lblExit.Visible = true;
 				lblBG.Visible = true;
-				lblPeriod.Visible = true;
+				lblTel.Visible = true;
 				lblUpdate.Visible = true;
 				lblGalvolio.Visible = true;
 				lblTimer.Visible = true;
@@ -284,7 +284,7 @@ namespace jalbeRix
 				lblEncryptToText.Visible = false;
 				lblBulkSMS.Visible = false;
 				lblExit.Visible = false;
-				lblPeriod.Visible = false;
+				lblTel.Visible = false;
 				lblBG.Visible = false;
 				lblUpdate.Visible = false;
 				lblGalvolio.Visible = false;
@@ -381,7 +381,7 @@ namespace jalbeRix
             mainFront = false;
         }
 
-        private void frmMain_Enter(object sender, EventArgs e)
+        private void frmMain_Shown(object sender, EventArgs e)
         {
             if (!formLoaded) Close();
         }

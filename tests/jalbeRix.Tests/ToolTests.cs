@@ -25,14 +25,14 @@ namespace jalbeRix.Tests
         {
             using (frmMain main = App.Start(App.Level1))
             {
-                frmTel form = App.Open<frmTel>(main, "lblPeriod_Click");
+                frmTel form = App.Open<frmTel>(main, "lblTel_Click");
                 AddContact(form, "Charlie", "011 555 0101");
                 AddContact(form, "alice", "021 555 0102");
                 AddContact(form, "Bob", "031 555 0103");
                 App.Find<ListView>(form, "lTel").Items.Cast<ListViewItem>().First(i => i.Text == "Bob").Selected = true;
                 App.Click(form, "lTel_DoubleClick");
                 form.Close();
-                Assert.Equal(new[] { "alice|021 555 0102", "Charlie|011 555 0101" }, Contacts(App.Open<frmTel>(main, "lblPeriod_Click")));
+                Assert.Equal(new[] { "alice|021 555 0102", "Charlie|011 555 0101" }, Contacts(App.Open<frmTel>(main, "lblTel_Click")));
             }
         }
 
@@ -41,7 +41,7 @@ namespace jalbeRix.Tests
         {
             using (frmMain main = App.Start(App.Level1))
             {
-                frmTel form = App.Open<frmTel>(main, "lblPeriod_Click");
+                frmTel form = App.Open<frmTel>(main, "lblTel_Click");
                 string[] before = Contacts(form);
                 Assert.Equal(new[] { "Invalid Contact: Type in a name and a telephone number please" }, App.Dialogs(() => AddContact(form, "", "011 555 0199")));
                 Assert.Equal(before, Contacts(form));
