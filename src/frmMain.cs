@@ -65,8 +65,6 @@ namespace jalbeRix
 
 		private string Initializing()
 		{
-			nPassword = Properties.Settings.Default.AdminPassword;
-			
 			if (testON) MessageBox.Show("Beginning of Init Utilities");
 
 			//OBTAIN THE MAIN FOLDER DATA
@@ -81,7 +79,7 @@ namespace jalbeRix
 			jMainDir = ncSystem.Gen.GetCurrDir();
 			if (testON) MessageBox.Show("All folders exist");
 			
-			sDateFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString();
+			sDateFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
 			if (sDateFormat != "dd/MM/yyyy" & sDateFormat != "yyyy/MM/dd")
 			{
 				MessageBox.Show("Your Computer Short date format is incorrect" + NewLine + "Should be: 'dd/MM/yyyy' or 'yyyy/MM/dd'", "DATE FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -111,7 +109,6 @@ namespace jalbeRix
 				return "INTERNAL ERROR 1802" + NewLine + "Download latest version of jalbeRix at: 'www.galvolio.example' ";
 			}
 
-			jMainDir = ncSystem.Gen.GetCurrDir();
 			jDAT = "c:\\" + AppName + "\\";
 			if (!System.IO.Directory.Exists(jDAT))
 			{
@@ -124,7 +121,7 @@ namespace jalbeRix
 			jDAT = datFolder + AppName + ".dat";
 			if (!ncSystem.Gen.FileExists(jDAT))
 			{
-				for (int i = 0; i < 150; i++)
+				for (int i = 0; i < jLocal.Length; i++)
 				{
 					jLocal[i] = "0";
 				}
@@ -163,7 +160,7 @@ namespace jalbeRix
 				return "Initial data not loaded";
 			}
 
-			this.Text = AppName + "  {Version: " + Application.ProductVersion.ToString() + "}   [Data file: " + jMainDir + "]";
+			this.Text = AppName + "  {Version: " + Application.ProductVersion + "}   [Data file: " + jMainDir + "]";
 			Login();
 			if (secLevel == 4) lblGalvolio.Visible = true;
 			if (secLevel == 0)
@@ -261,7 +258,7 @@ namespace jalbeRix
 		private void timer1_Tick(object sender, EventArgs e)
 		{
 			myCounter++;
-			if (mainFront == true && myCounter > 5)
+			if (mainFront && myCounter > 5)
 			{
 				lblConfig.Visible = true;
 				lblCompact.Visible = true;
@@ -276,7 +273,7 @@ namespace jalbeRix
 				lblTimer.Visible = true;
 				lblBackup.Visible = true;
 			}
-			if (mainFront == false && myCounter > 10)
+			if (!mainFront && myCounter > 10)
 			{
 				lblConfig.Visible = false;
 				lblCompact.Visible = false;
@@ -304,20 +301,18 @@ namespace jalbeRix
 
 		private void lblTextToEncrypt_Click(object sender, EventArgs e)
 		{
-			string xx = jInput("Text string", "T->E", "");
-			if (xx.Length>0)
+			string text = jInput("Text string", "T->E", "");
+			if (text.Length>0)
 			{
-				xx = ncSystem.Gen.Text2Encrypt(xx);
-				xx = jInput("CONVERTED STRING", "ENCRYPTED", xx);
+				jInput("CONVERTED STRING", "ENCRYPTED", ncSystem.Gen.Text2Encrypt(text));
 			}
 		}
 		private void lblEncryptToText_Click(object sender, EventArgs e)
 		{
-			string xx = jInput("Encrypted string", "E->T", "");
-			if (xx.Length > 0)
+			string text = jInput("Encrypted string", "E->T", "");
+			if (text.Length > 0)
 			{
-				xx = ncSystem.Gen.Encrypt2Text(xx);
-				xx = jInput("CONVERTED STRING", "TEXT", xx);
+				jInput("CONVERTED STRING", "TEXT", ncSystem.Gen.Encrypt2Text(text));
 			}
 		}
 
