@@ -94,7 +94,7 @@ namespace jalbeRix
         public static bool sendMB_Email(string eTo, string eSubject, string eBody, string eAttachment, bool eShowSettings, ProgressBar PB, Label lProgress)
         {
             // Initialize MailBee.NET
-            if (!(mailbeeInitialized))
+            if (!mailbeeInitialized)
             {
                 // Initialize MailBee.NET
                 if (InitializeMailBee(Gen.mystats[9]))
@@ -112,7 +112,7 @@ namespace jalbeRix
                     return false;
                 }
             }
-            if(eShowSettings == true)
+            if(eShowSettings)
             {
                 MessageBox.Show("MailBee initialized and valid" + System.Environment.NewLine +
                 "PB=" + PB.Name + System.Environment.NewLine +
@@ -128,11 +128,6 @@ namespace jalbeRix
                 "Body=" + eBody + System.Environment.NewLine, "Email Detail");
             }
 
-            // Attachment paths are split on '\r', and any '\n' is then removed, so
-            // "a.txt\r\nb.txt" gives "a.txt" and "b.txt".
-            string f="";
-            const char delimiterChar = '\n';
-            string strDelim = delimiterChar.ToString();
             // global labels
             cPB = PB;
             cLABEL = lProgress;
@@ -145,10 +140,9 @@ namespace jalbeRix
                 mailer.Message.BodyPlainText = eBody;
 
                 // SMTP server
-                MailBee.SmtpMail.SmtpServer server;
                 // The connection authenticates with SASL LOGIN or PLAIN and switches to TLS with
                 // STARTTLS on the configured port.
-                server = mailer.SmtpServers.Add(eHostServer, eUN, ePWD, MailBee.AuthenticationMethods.SaslLogin | MailBee.AuthenticationMethods.SaslPlain);
+                MailBee.SmtpMail.SmtpServer server = mailer.SmtpServers.Add(eHostServer, eUN, ePWD, MailBee.AuthenticationMethods.SaslLogin | MailBee.AuthenticationMethods.SaslPlain);
                 server.Port = ePort;
                 server.SslMode = MailBee.Security.SslStartupMode.UseStartTls;
 
@@ -156,12 +150,11 @@ namespace jalbeRix
                 mailer.Message.Attachments.Clear();
                 if (eAttachment != "")
                 {
-                    string strFiles = eAttachment;
-                    string[] lstFiles = strFiles.Split('\r');
-                    foreach (string someFile in lstFiles)
+                    // Attachment paths are split on '\r', and any '\n' is then removed, so
+                    // "a.txt\r\nb.txt" gives "a.txt" and "b.txt".
+                    foreach (string someFile in eAttachment.Split('\r'))
                     {
-                        f = someFile;
-                        f = f.Replace(strDelim, "");
+                        string f = someFile.Replace("\n", "");
                         // Paths that do not exist are skipped quietly.
                         if (Gen.FileExists(f))
                         {
@@ -199,30 +192,20 @@ namespace jalbeRix
         public static bool sendSMTP_Email(string eTo, string  eSubject, string eBody, string eAttachment, bool eShowSettings)
         {
             // This stays true unless Send throws.
-            bool sucess=true;   // default
+            bool success=true;   // default
             System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
             m.From = new System.Net.Mail.MailAddress(eFrom);
             m.To.Add(eTo);
             m.Subject = eSubject;
             string strBody = eBody;
-            string f;
-            const char delimiterChar = '\n';
-            string strDelim = delimiterChar.ToString();
-            string strFiles;
-            string[] lstFiles;
             if (eAttachment != "")   // process filelist
             {
-                strFiles = eAttachment;
-                lstFiles = strFiles.Split('\r');
-                foreach (string someFile in lstFiles)
+                foreach (string someFile in eAttachment.Split('\r'))
                 {
-                    f = someFile;
-                    f = f.Replace(strDelim, "");
+                    string f = someFile.Replace("\n", "");
                     if (Gen.FileExists(f))
                     {
-                        System.Net.Mail.Attachment attachment;
-                        attachment = new System.Net.Mail.Attachment(f);
-                        m.Attachments.Add(attachment);
+                        m.Attachments.Add(new System.Net.Mail.Attachment(f));
                     }
                 }
             }
@@ -256,11 +239,11 @@ namespace jalbeRix
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Message, "Mail Error");
-                sucess = false;
+                success = false;
             }
             m.Dispose();
             client.Dispose();
-            return sucess;
+            return success;
         }
         // **************************************************************************
         public static int getSMS_Credits()
@@ -273,9 +256,8 @@ namespace jalbeRix
             string url = Properties.Settings.Default.SMSCreditsURL + "?Type=credits&username=" + myUN + "&password=" + myPWD;
             // execute the request
             String responseContent = null;
-            HttpWebRequest request = null;
             HttpWebResponse response = null;
-            request = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             try
             {
                 byte[] payload = Encoding.ASCII.GetBytes("");
@@ -316,14 +298,9 @@ namespace jalbeRix
                 // block.
                 if (response != null)
                     response.Close();
-                response = null;
-                request = null;
             }
             // end execute
-            string s = Gen.GetXMLField(responseContent,"<credits>");
-            int i = Gen.StrInt(s);
-
-            return i;
+            return Gen.StrInt(Gen.GetXMLField(responseContent,"<credits>"));
         }
     }
 }
