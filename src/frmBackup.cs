@@ -87,19 +87,15 @@ namespace jalbeRix
             int i;
             // Rows are appended after the folder rows that listFolders already put in the list, so
             // files must be listed after folders.
-            int fileCount = files.Length;
-            string lineLength;
-
             FileInfo finfo;
             // One array is reused for every row; this works because ListViewItem copies the
             // strings into its own subitems.
             string[] s1 = new string[5];
             ListViewItem lwv;
 
-            for (i = 0; i < fileCount; i++)
+            for (i = 0; i < files.Length; i++)
             {
                 finfo = new FileInfo(files[i]);
-                lineLength = finfo.LastWriteTime.ToString("dd MMM yyyy");
                 s1[0] = finfo.Name;
                 s1[1] = finfo.DirectoryName;
                 s1[2] = finfo.CreationTime.ToString("dd MMM yyyy");
@@ -136,7 +132,6 @@ namespace jalbeRix
         /// </summary>
         private bool listFolders()
         {
-            bool rc = true;
             Stopwatch stopwatch = new Stopwatch();
             this.Cursor = Cursors.WaitCursor;
 
@@ -205,7 +200,7 @@ namespace jalbeRix
             // Elapsed time covers only listing and sizing folders, not the file listing that
             // follows.
             this.lblTime.Text = stopwatch.ElapsedMilliseconds.ToString();
-            return rc;
+            return true;
         }
 
         public static long GetDirectorySize(string parentDirectory)
@@ -252,7 +247,7 @@ namespace jalbeRix
                 return;
             string subDir = this.lFiles.SelectedItems[0].SubItems[0].Text;
             string oldDir = lblCurrentFolder.Text;
-            string oldDir2 = oldDir;
+            string previousDir = oldDir;
             if (subDir == "...")
             {
                 // Strip a trailing separator so LastIndexOf finds the parent separator, e.g.
@@ -283,7 +278,7 @@ namespace jalbeRix
             if (listFolders())
                 listFiles();
             else
-                lblCurrentFolder.Text = oldDir2;
+                lblCurrentFolder.Text = previousDir;
         }
 
         private void lFiles_ColumnClick(object sender, ColumnClickEventArgs e)

@@ -100,13 +100,9 @@ namespace jalbeRix
                 this.PBSMS.Value = 20;
                 this.lblStatus.Text = "... all ok ... send SMS message ...";
                 // send
-                bool sentSMS = false;
                 // The bar and label are handed to Mail so its send events can update them while
                 // the mail goes out.
-                if (Mail.sendMB_Email(frmMain.jData[4], eMailHeader, eBodyMIME, "", false, this.PBSMS,this.lblStatus))
-                {
-                    sentSMS = true;
-                }
+                bool sentSMS = Mail.sendMB_Email(frmMain.jData[4], eMailHeader, eBodyMIME, "", false, this.PBSMS,this.lblStatus);
                 // If sending fails, the status label stays visible with its last text, while the
                 // cursor and bar below are reset either way.
                 if (sentSMS)    // update UI if mail sent
@@ -126,8 +122,7 @@ namespace jalbeRix
         {
             // With an empty list the previously saved file is left as it was.
             if(this.lCell.Items.Count == 0)  return;   // nothing to write
-            string s = "";
-            s = lCell.Items[0].ToString();
+            string s = lCell.Items[0].ToString();
             for(int i = 1; i < this.lCell.Items.Count;i++)
             {
                 s = s + Environment.NewLine + lCell.Items[i].ToString();
@@ -171,8 +166,7 @@ namespace jalbeRix
         {
             string fName = frmMain.datFolder + "message.sms";
             if(!System.IO.File.Exists(fName))  return;
-            string s = System.IO.File.ReadAllText(fName);
-            this.txtMessage.Text = s;
+            this.txtMessage.Text = System.IO.File.ReadAllText(fName);
         }
 
         private void btnImportFromTextBox_Click(object sender, EventArgs e)
@@ -188,7 +182,7 @@ namespace jalbeRix
             string[] fileContents = System.IO.File.ReadAllLines(tempFile);
             for (int i = 0; i < fileContents.Length; i++)
             {
-                a = fileContents[i].ToString();
+                a = fileContents[i];
                 // Only spaces are stripped, so a blank line or any other separator fails the check
                 // and shows its own error box.
                 a = a.Replace(" ","");
