@@ -73,12 +73,10 @@ namespace jalbeRix
 
 		private string myRight(string param, int length)
 		{
-			var result = default(string);
 			if (length > param.Length)
-				result = param;
+				return param;
 			else
-				result = param.Substring(param.Length - length, length);
-			return result;
+				return param.Substring(param.Length - length, length);
 		}
 
 		private bool compact2007(string sourceFile, string targetFile, string password)
@@ -98,11 +96,11 @@ namespace jalbeRix
 			{
 				if (password == "")
 				{
-					((Microsoft.Office.Interop.Access.Dao._DBEngine)DBE).CompactDatabase(sourceFile, targetFile, null, null, null);
+					DBE.CompactDatabase(sourceFile, targetFile, null, null, null);
 				}
 				else
 				{
-					((Microsoft.Office.Interop.Access.Dao._DBEngine)DBE).CompactDatabase(sourceFile, targetFile, ";pwd=" + password, null, ";pwd=" + password);
+					DBE.CompactDatabase(sourceFile, targetFile, ";pwd=" + password, null, ";pwd=" + password);
 				}
 			}
 			catch (global::System.Exception f)

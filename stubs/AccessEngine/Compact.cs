@@ -5,14 +5,9 @@ using System.Data.OleDb;
 
 namespace Microsoft.Office.Interop.Access.Dao
 {
-    public interface _DBEngine
+    public class DBEngine
     {
         // SrcLocale and DstLocale carry the ";pwd=" password in DAO; the stand-in ignores them.
-        void CompactDatabase(string SrcName, string DstName, object DstLocale, object Options, object SrcLocale);
-    }
-
-    public class DBEngine : _DBEngine
-    {
         public void CompactDatabase(string SrcName, string DstName, object DstLocale, object Options, object SrcLocale)
         {
             AccessEngine.Compact(SrcName, DstName);
